@@ -75,10 +75,10 @@ namespace ReadDotInFile
         /// <summary>
         /// public method used to start the reading process
         /// </summary>
-        /// <param name="Extention"></param>
-        public static void ReadingContent(string Extention)
+        /// <param name="path">path of the .in file</param>
+        public static void ReadingContent(string path)
         {
-            string Content = System.IO.File.ReadAllText(Extention);
+            string Content = System.IO.File.ReadAllText(path);
             #region data setup
             // Empty lines are dropped, so the fixed line indexes below count only non-blank lines,
             // and CRLF endings do not create extra entries.
