@@ -129,16 +129,7 @@ namespace ReadDotInFile
                 string[] temp = Data[i].Split(new char[1] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                 for (int j = 0; j < 2; j++)
                 {
-                    // Both branches add the same two values, so every line contributes its first
-                    // two fields.
-                    if (i == 6 + ExtreimePoints + Nodes)
-                    {
-                        Steps.Add(Convert.ToInt32(temp[j]));
-                    }
-                    else
-                    {
-                        Steps.Add(Convert.ToInt32(temp[j]));
-                    }
+                    Steps.Add(Convert.ToInt32(temp[j]));
                 }
                 // comparing the last element in the list to one temp
                 if (Steps[Steps.Count - 1] + 1 != Convert.ToInt32(temp[2]))// re-constructing the element
