@@ -101,9 +101,8 @@ namespace ReadDotInFile
             // For loop to store X-Trem points
             for (int i = 6; i < 6 + ExtreimePoints; i++)
             {
-                // The split keeps empty entries, so coordinates must be separated by exactly one
-                // space or the conversion fails.
-                string[] temp = Data[i].Split(new char[1] { ' ' });
+                // Empty entries are dropped, so leading or repeated spaces between coordinates are allowed.
+                string[] temp = Data[i].Split(new char[1] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                 Xtrem_X[i - 6] = Convert.ToDouble(temp[0]);
                 Xtrem_y[i - 6] = Convert.ToDouble(temp[1]);
             }
@@ -112,7 +111,7 @@ namespace ReadDotInFile
             // For loop to store Nodal positions
             for (int i = 6 + ExtreimePoints; i < 6 + ExtreimePoints + Nodes; i++)
             {
-                string[] temp = Data[i].Split(new char[1] { ' ' });
+                string[] temp = Data[i].Split(new char[1] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                 // Node lines come right after the boundary lines. With 4 boundary points, the
                 // first node is on data line 10.
                 Nodex[i - (6 + ExtreimePoints)] = Convert.ToDouble(temp[0]);
@@ -139,6 +138,11 @@ namespace ReadDotInFile
                     Steps = new List<int>();
                 }
             }
+            if (Steps.Count > 0)
+            {
+                ElementsLoop = new loops(Steps.ToArray());
+                ElementGroups.Add(ElementsLoop);
+            }
             ElementsOrder = ElementGroups.ToArray();
 
             // for loop to get total number of members
@@ -162,7 +166,12 @@ namespace ReadDotInFile
                     }
                 }
             }
-            // As with elements, a trailing run that never breaks is left out of NodesOrder.
+            // As with elements, a trailing run that never breaks is stored as the last group.
+            if (Steps.Count > 0)
+            {
+                ElementsLoop = new loops(Steps.ToArray());
+                NodeArray.Add(ElementsLoop);
+            }
             NodesOrder = NodeArray.ToArray();
             #endregion
 

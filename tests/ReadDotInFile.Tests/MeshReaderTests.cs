@@ -49,21 +49,21 @@ namespace ReadDotInFile.Tests
         }
 
         [Fact]
-        public void BlankLinesAndCrlfDoNotShiftTheLines()
+        public void BlankLinesCrlfAndExtraSpacesDoNotShiftTheValues()
         {
-            Read("\n" + Mesh.Replace("\n", "\r\n\r\n"));
+            Read("\n" + Mesh.Replace(" ", "  ").Replace("\n", "\r\n\r\n "));
             AssertMesh();
         }
 
         [Fact]
         public void RunsEndWhereTheNextIndexDoesNotFollow()
         {
-            // The last runs of both blocks never break, so they are not stored; the node-index
-            // lines "1 9" and "5 9" open runs and do not close them.
+            // The last runs of both blocks never break and are stored as the last groups; the
+            // node-index lines "1 9" and "5 9" open runs and do not close them.
             Read(Header + "1 1 3\n0 0\n0 0\n"
                 + "1 2 3\n3 4 9\n5 6 7\n1 9\n2 5\n5 9\n");
-            Assert.Equal(new[] { new[] { 1, 2, 3, 4 } }, Groups(MeshReader.ElementsOrder));
-            Assert.Equal(new[] { new[] { 1, 2 } }, Groups(MeshReader.NodesOrder));
+            Assert.Equal(new[] { new[] { 1, 2, 3, 4 }, new[] { 5, 6 } }, Groups(MeshReader.ElementsOrder));
+            Assert.Equal(new[] { new[] { 1, 2 }, new[] { 5 } }, Groups(MeshReader.NodesOrder));
         }
     }
 }
